@@ -29,15 +29,10 @@ namespace ZalviRa.Example
       // transmitted sentences are the same.
       Gps.UseSystemDateTime = false;
       Console.Write(Gps.GetNMEA());
-      if(args.Length > 0)
+      FileStream Device = args.Length > 0 ? new FileStream(args[0], FileMode.Create, FileAccess.Write) : null;
+      using(Device)
       {
-        using(FileStream Device = new FileStream(args[0], FileMode.Create, FileAccess.Write))
-        {
-          Gps.ComDevice = Device.SafeFileHandle.DangerousGetHandle();
-          Gps.Transmit();
-        }
-      } else {
-        Gps.ComDevice = (IntPtr)1;
+        Gps.ComDevice = Device != null ? Device.SafeFileHandle.DangerousGetHandle() : (IntPtr)1;
         Gps.Transmit();
       }
     }

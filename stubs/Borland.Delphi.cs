@@ -4,7 +4,6 @@
  * Int/Frac. Written from its callers; only the members they use.
  */
 using System;
-using System.Reflection;
 
 namespace Borland.Delphi
 {
@@ -58,6 +57,6 @@ namespace Borland.Delphi.Units
   public class System
   {
     public static double Int(double X) { return global::System.Math.Truncate(X); }
-    public static double Frac(double X) { return X - global::System.Math.Truncate(X); }
+    public static double Frac(double X) { return X - Int(X); }
   }
 }

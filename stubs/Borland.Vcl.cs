@@ -104,7 +104,7 @@ namespace Borland.Vcl
       foreach(Component C in S.FreeNotifies.ToArray())
       {
         (C as __n540d45434920155a96117943)?.Notification(Instance, TOperation.opRemove);
-        State(C).FreeNotifies.Remove(Instance);
+        RemoveFreeNotification(C, Instance);
       }
       if(S.Owner != null) RemoveComponent(S.Owner, Instance);
     }
