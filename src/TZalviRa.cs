@@ -292,7 +292,8 @@ namespace ZalviRa
     }
     /// <summary>
     /// When UseSystemDateTime is on, converts local Now to UTC by adding the Windows Bias plus
-    /// whichever standard or daylight bias GetTimeZoneInformation reports as active. The biases are
+    /// whichever standard or daylight bias GetTimeZoneInformation reports as active, or the Bias
+    /// alone when the zone has no daylight saving time and its state is unknown. The biases are
     /// in minutes, so dividing by 1440 turns them into a fraction of a day for TDateTime
     /// arithmetic. Example: Bias -60 with StandardBias 0 subtracts 60/1440 of a day, which is one
     /// hour. When UseSystemDateTime is off, the stored FUTCDateTime is returned unchanged.
@@ -313,7 +314,7 @@ namespace ZalviRa
             Result = Borland.Vcl.Units.SysUtils.Now() + ((tzInfo.DaylightBias + tzInfo.Bias) / 1440.0);
             return Result;
           default:
-            Result = (Borland.Delphi.TDateTime)0;
+            Result = Borland.Vcl.Units.SysUtils.Now() + (tzInfo.Bias / 1440.0);
             return Result;
         }
       } else {
@@ -340,7 +341,7 @@ namespace ZalviRa
           Result = GetUTCDateTime() - ((tzInfo.DaylightBias + tzInfo.Bias) / 1440.0);
           return Result;
         default:
-          Result = (Borland.Delphi.TDateTime)0;
+          Result = GetUTCDateTime() - (tzInfo.Bias / 1440.0);
           return Result;
       }
     }
@@ -641,7 +642,7 @@ namespace ZalviRa
     public double DMSToDecimalDegrees(int Degree, int Minute, double Second, TCardinalPoint Direction)
     {
       double Result = Degree + (Minute / 60.0) + (Second / 3600.0);
-      if((Direction == TCardinalPoint.cpEast) || (Direction == TCardinalPoint.cpSouth))
+      if((Direction == TCardinalPoint.cpWest) || (Direction == TCardinalPoint.cpSouth))
       {
         Result = -1 * Result;
       }
@@ -682,9 +683,9 @@ namespace ZalviRa
       Second = (tmp - Minute) * 60;
       if(DecDegree < 0.0)
       {
-        Direction = TCardinalPoint.cpEast;
-      } else {
         Direction = TCardinalPoint.cpWest;
+      } else {
+        Direction = TCardinalPoint.cpEast;
       }
     }
     /// <summary>

@@ -251,11 +251,13 @@ namespace Borland.Vcl.Units
 {
   public class Windows
   {
+    public const uint TIME_ZONE_ID_UNKNOWN = 0;
     public const uint TIME_ZONE_ID_STANDARD = 1;
     public const uint TIME_ZONE_ID_DAYLIGHT = 2;
 
     /// <summary>
-    /// This machine's time zone: Bias is the minutes to add to local time to get UTC.
+    /// This machine's time zone: Bias is the minutes to add to local time to get UTC. A zone that
+    /// keeps no daylight saving time in the coming year reports its state as unknown.
     /// </summary>
     public static uint GetTimeZoneInformation(out _TIME_ZONE_INFORMATION lpTimeZoneInformation)
     {
@@ -265,7 +267,8 @@ namespace Borland.Vcl.Units
       lpTimeZoneInformation.StandardBias = 0;
       lpTimeZoneInformation.DaylightBias = -(int)(Zone.GetUtcOffset(Now) - Zone.BaseUtcOffset).TotalMinutes;
       if(Zone.IsDaylightSavingTime(Now)) return TIME_ZONE_ID_DAYLIGHT;
-      return TIME_ZONE_ID_STANDARD;
+      if(Zone.IsDaylightSavingTime(Now.AddMonths(6))) return TIME_ZONE_ID_STANDARD;
+      return TIME_ZONE_ID_UNKNOWN;
     }
 
     /// <summary>

@@ -173,7 +173,8 @@ namespace ZalviRa.Tests
       Assert.Equal(45.51, Gps.DMSToDecimalDegrees(45, 30, 36.0, TCardinalPoint.cpNorth), 10);
       Assert.Equal(-45.51, Gps.DMSToDecimalDegrees(45, 30, 36.0, TCardinalPoint.cpSouth), 10);
       Assert.Equal(45.125, Gps.GetLatitudeAsDecimalDegrees(), 10);
-      Assert.Equal(-8.25, Gps.GetLongitudeAsDecimalDegrees(), 10);
+      Assert.Equal(8.25, Gps.GetLongitudeAsDecimalDegrees(), 10);
+      Assert.Equal(-8.25, Gps.DMSToDecimalDegrees(8, 15, 0.0, TCardinalPoint.cpWest), 10);
       int Degree = 0, Minute = 0;
       double Second = 0.0;
       TCardinalPoint Direction = TCardinalPoint.cpNorth;
@@ -184,9 +185,9 @@ namespace ZalviRa.Tests
       Assert.Equal((45, 30, TCardinalPoint.cpNorth), (Degree, Minute, Direction));
       Assert.Equal(45.0, Second, 9);
       Gps.LongitudeDecimalDegreesToDMS(-8.25, ref Degree, ref Minute, ref Second, ref Direction);
-      Assert.Equal((-8, -15, TCardinalPoint.cpEast), (Degree, Minute, Direction));
+      Assert.Equal((-8, -15, TCardinalPoint.cpWest), (Degree, Minute, Direction));
       Gps.LongitudeDecimalDegreesToDMS(8.25, ref Degree, ref Minute, ref Second, ref Direction);
-      Assert.Equal(TCardinalPoint.cpWest, Direction);
+      Assert.Equal(TCardinalPoint.cpEast, Direction);
     }
 
     [Fact]
