@@ -353,7 +353,7 @@ namespace ZalviRa
     protected internal string GetLatitudeStr()
     {
       string Result = MaxLenStr(Borland.Vcl.Units.SysUtils.IntToStr(FLatDeg), 2, '0') + MaxLenStr(Borland.Vcl.Units.SysUtils.IntToStr(FLatMin), 2, '0') + "." + MaxLenStr(Borland.Vcl.Units.SysUtils.IntToStr(System.Convert.ToInt64(System.Math.Round(FLatSec / 60.0 * 10000.0))), 4, '0') + ",";
-      if(( ((byte)(FLatDir)) == ((byte)(TCardinalPoint.cpNorth)) ))
+      if(FLatDir == TCardinalPoint.cpNorth)
       {
         Result += "N";
       } else {
@@ -803,10 +803,10 @@ namespace ZalviRa
     /// </summary>
     [BrowsableAttribute(true)]
     public TCardinalPoint Latitude_Direction { get {
-      TCardinalPoint Result = (TCardinalPoint)(FLatDir);
+      TCardinalPoint Result = FLatDir;
       return Result;
     } set {
-      FLatDir = (TCardinalPoint)(value);
+      FLatDir = value;
     }}
     /// <summary>
     /// Longitude degree, minute and second setters route through their Set* methods and follow the
@@ -838,10 +838,10 @@ namespace ZalviRa
     /// </summary>
     [BrowsableAttribute(true)]
     public TCardinalPoint Longitude_Direction { get {
-      TCardinalPoint Result = (TCardinalPoint)(FLongDir);
+      TCardinalPoint Result = FLongDir;
       return Result;
     } set {
-      FLongDir = (TCardinalPoint)(value);
+      FLongDir = value;
     }}
     /// <summary>
     /// Altitude, Speed and the other plain numeric properties store any value, including negatives.
@@ -876,10 +876,10 @@ namespace ZalviRa
     /// </summary>
     [BrowsableAttribute(true)]
     public TCardinalPoint Declination { get {
-      TCardinalPoint Result = (TCardinalPoint)(FDeclination);
+      TCardinalPoint Result = FDeclination;
       return Result;
     } set {
-      FDeclination = (TCardinalPoint)(value);
+      FDeclination = value;
     }}
     [BrowsableAttribute(true)]
     public double PDOP { get {
@@ -940,10 +940,10 @@ namespace ZalviRa
     /// </summary>
     [BrowsableAttribute(true)]
     public TNMEACommands Commands { get {
-      TNMEACommands Result = (TNMEACommands)(FCommands);
+      TNMEACommands Result = FCommands;
       return Result;
     } set {
-      FCommands = (TNMEACommands)(value);
+      FCommands = value;
     }}
     /// <summary>
     /// When true, sentence times follow the system clock. When false, they stay fixed at
