@@ -695,9 +695,8 @@ namespace ZalviRa
     public void Transmit()
     {
       uint BytesWritten;
-      byte[] Buffer = null;
-      Buffer = ArrayOfByte(GetNMEA());
-      Borland.Vcl.Units.Windows.WriteFile((int)ComDevice, Buffer, (uint)(GetNMEA() != null ? GetNMEA().Length : 0), out BytesWritten, IntPtr.Zero);
+      byte[] Buffer = ArrayOfByte(GetNMEA());
+      Borland.Vcl.Units.Windows.WriteFile((int)ComDevice, Buffer, (uint)Buffer.Length, out BytesWritten, IntPtr.Zero);
     }
     /// <summary>
     /// Returns the stored port name. The constructor sets it to "".
