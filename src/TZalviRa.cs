@@ -43,9 +43,8 @@ namespace ZalviRa
       int ISub;
       int Count;
       string Result = "";
-      int Len = 1;
       Count = (s != null ? s.Length : 0);
-      ISub = Len;
+      ISub = 1;
       // The loop runs only when s has at least one character. Count is raised by one so the
       // do-while stops right after the last index has been processed.
       if(Count >= ISub) {
@@ -75,12 +74,11 @@ namespace ZalviRa
     {
       int ISub;
       int Count;
-      // Seeds the XOR with the second character. The loop then continues from index 2, because Len
-      // 3 is a one-based position.
+      // Seeds the XOR with the second character. The loop then continues from index 2, because ISub
+      // counts one-based positions and starts at 3.
       int CheckSum = str[1];
-      int Len = 3;
       Count = (str != null ? str.Length : 0);
-      ISub = Len;
+      ISub = 3;
       if(Count >= ISub) {
         Count = Count + 1;
         do {
@@ -103,10 +101,8 @@ namespace ZalviRa
       int i, j;
       string Result = "";
       if((s != null ? s.Length : 0) < MaxLen) {
-        string __with1 = s;
-        int Len = 1;
         i = MaxLen - (s != null ? s.Length : 0);
-        j = Len;
+        j = 1;
         int Count = i;
         int ISub = j;
         // After this step i holds the number of pad characters needed. The loop counts it down to
@@ -119,7 +115,7 @@ namespace ZalviRa
           }
           while(i != 0);
         }
-        Result += __with1;
+        Result += s;
       } else {
         Result = MaxLen > 0 ? s.Substring(0, MaxLen) : "";
       }
@@ -135,10 +131,8 @@ namespace ZalviRa
       int i, j;
       string Result = "";
       if((s != null ? s.Length : 0) < MaxLen) {
-        string __with1 = s;
-        int Len = 1;
         i = MaxLen - (s != null ? s.Length : 0);
-        j = Len;
+        j = 1;
         int Count = i;
         int ISub = j;
         i = i - j + 1;
@@ -149,7 +143,7 @@ namespace ZalviRa
           }
           while(i != 0);
         }
-        Result += __with1;
+        Result += s;
       } else {
         Result = MaxLen > 0 ? s.Substring(s.Length - MaxLen, MaxLen) : "";
       }
