@@ -644,19 +644,19 @@ namespace ZalviRa
     }
     /// <summary>
     /// Splits decimal degrees by truncating toward zero at each step. Example: 45.5125 gives degree
-    /// 45, tmp 30.75, minute 30 and second 45. For negative input all three parts stay negative,
-    /// e.g. -12.25 gives -12, -15, 0 with Direction cpSouth. The results go only to the ref
+    /// 45, DecMinute 30.75, minute 30 and second 45. For negative input all three parts stay
+    /// negative, e.g. -12.25 gives -12, -15, 0 with Direction cpSouth. The results go only to the ref
     /// parameters and never through the Set* range checks.
     /// </summary>
     public void LatitudeDecimalDegreesToDMS(double DecDegree, ref int Degree, ref int Minute, ref double Second, ref TCardinalPoint Direction)
     {
-      double tmp;
+      double DecMinute;
       // Int truncates toward zero, and Round only converts the already whole value for
       // Convert.ToInt32.
       Degree = System.Convert.ToInt32(System.Math.Round(Borland.Delphi.Units.System.Int(DecDegree)));
-      tmp = (DecDegree - Degree) * 60;
-      Minute = System.Convert.ToInt32(System.Math.Round(Borland.Delphi.Units.System.Int(tmp)));
-      Second = (tmp - Minute) * 60;
+      DecMinute = (DecDegree - Degree) * 60;
+      Minute = System.Convert.ToInt32(System.Math.Round(Borland.Delphi.Units.System.Int(DecMinute)));
+      Second = (DecMinute - Minute) * 60;
       if(DecDegree < 0.0)
       {
         Direction = TCardinalPoint.cpSouth;
@@ -670,11 +670,11 @@ namespace ZalviRa
     /// </summary>
     public void LongitudeDecimalDegreesToDMS(double DecDegree, ref int Degree, ref int Minute, ref double Second, ref TCardinalPoint Direction)
     {
-      double tmp;
+      double DecMinute;
       Degree = System.Convert.ToInt32(System.Math.Round(Borland.Delphi.Units.System.Int(DecDegree)));
-      tmp = (DecDegree - Degree) * 60;
-      Minute = System.Convert.ToInt32(System.Math.Round(Borland.Delphi.Units.System.Int(tmp)));
-      Second = (tmp - Minute) * 60;
+      DecMinute = (DecDegree - Degree) * 60;
+      Minute = System.Convert.ToInt32(System.Math.Round(Borland.Delphi.Units.System.Int(DecMinute)));
+      Second = (DecMinute - Minute) * 60;
       if(DecDegree < 0.0)
       {
         Direction = TCardinalPoint.cpWest;
@@ -709,23 +709,23 @@ namespace ZalviRa
     /// </summary>
     public void AddSecondsToLatitude(double seconds)
     {
-      double i;
-      int tmp;
-      i = FLatDeg * 3600 + FLatMin * 60 + FLatSec + seconds;
-      // Takes whole seconds as an int for the integer divisions below. Frac(i) restores the
-      // fractional part afterwards.
-      tmp = System.Convert.ToInt32(System.Math.Truncate(i));
-      // tmp / 3600 is integer division, so exactly 90°0'0" falls into the else branch, which
-      // stores that same value.
-      if((i >= 0.0) && ((tmp / 3600) < 90))
+      double TotalSeconds;
+      int WholeSeconds;
+      TotalSeconds = FLatDeg * 3600 + FLatMin * 60 + FLatSec + seconds;
+      // Takes whole seconds as an int for the integer divisions below. Frac(TotalSeconds) restores
+      // the fractional part afterwards.
+      WholeSeconds = System.Convert.ToInt32(System.Math.Truncate(TotalSeconds));
+      // WholeSeconds / 3600 is integer division, so exactly 90°0'0" falls into the else branch,
+      // which stores that same value.
+      if((TotalSeconds >= 0.0) && ((WholeSeconds / 3600) < 90))
       {
-        FLatDeg = tmp / 3600;
-        tmp = tmp - (FLatDeg * 3600);
-        FLatMin = tmp / 60;
-        tmp = tmp - (FLatMin * 60);
-        FLatSec = tmp + Borland.Delphi.Units.System.Frac(i);
+        FLatDeg = WholeSeconds / 3600;
+        WholeSeconds = WholeSeconds - (FLatDeg * 3600);
+        FLatMin = WholeSeconds / 60;
+        WholeSeconds = WholeSeconds - (FLatMin * 60);
+        FLatSec = WholeSeconds + Borland.Delphi.Units.System.Frac(TotalSeconds);
       } else {
-        if(i < 0.0)
+        if(TotalSeconds < 0.0)
         {
           FLatDeg = 0;
           FLatMin = 0;
@@ -742,19 +742,19 @@ namespace ZalviRa
     /// </summary>
     public void AddSecondsToLongitude(double seconds)
     {
-      double i;
-      int tmp;
-      i = FLongDeg * 3600 + FLongMin * 60 + FLongSec + seconds;
-      tmp = System.Convert.ToInt32(System.Math.Truncate(i));
-      if((i >= 0.0) && ((tmp / 3600) < 180))
+      double TotalSeconds;
+      int WholeSeconds;
+      TotalSeconds = FLongDeg * 3600 + FLongMin * 60 + FLongSec + seconds;
+      WholeSeconds = System.Convert.ToInt32(System.Math.Truncate(TotalSeconds));
+      if((TotalSeconds >= 0.0) && ((WholeSeconds / 3600) < 180))
       {
-        FLongDeg = tmp / 3600;
-        tmp = tmp - (FLongDeg * 3600);
-        FLongMin = tmp / 60;
-        tmp = tmp - (FLongMin * 60);
-        FLongSec = tmp + Borland.Delphi.Units.System.Frac(i);
+        FLongDeg = WholeSeconds / 3600;
+        WholeSeconds = WholeSeconds - (FLongDeg * 3600);
+        FLongMin = WholeSeconds / 60;
+        WholeSeconds = WholeSeconds - (FLongMin * 60);
+        FLongSec = WholeSeconds + Borland.Delphi.Units.System.Frac(TotalSeconds);
       } else {
-        if(i < 0.0)
+        if(TotalSeconds < 0.0)
         {
           FLongDeg = 0;
           FLongMin = 0;
